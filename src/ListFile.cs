@@ -8,7 +8,7 @@ namespace OfficeTurn
     using System.Linq;
     using System.IO;
     using System.Windows.Forms;
-    using OfficeTurn.ServiceReference1;
+    using global::OfficeTurn.ServiceReference1;
     using System.Reflection;
 
 
@@ -455,7 +455,7 @@ namespace OfficeTurn
                 vip.ShowDialog();
                 string result = "";
                 result = client.login(this.username, this.userpass);
-                if (s2.Contains("成功"))
+                if (result.Contains("成功"))
                 {
                     string codeStr = DesCode.DesEncrypt(this.username + "," + this.userpass + ",1," + result.Split('|')[2], "XXXXXXXX");
                     string[] writetext = { codeStr };
@@ -599,7 +599,7 @@ namespace OfficeTurn
                 vip.ShowDialog();
                 string result = "";
                 result = client.login(this.username, this.userpass);
-                if (s2.Contains("成功"))
+                if (result.Contains("成功"))
                 {
                     string codeStr = DesCode.DesEncrypt(this.username + "," + this.userpass + ",1," + result.Split('|')[2], "XXXXXXXX");
                     string[] writetext = { codeStr };
