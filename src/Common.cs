@@ -1,6 +1,7 @@
 namespace OfficeTurn
 {
     using System;
+    using System.Diagnostics;
     using System.IO;
     using System.Linq;
 
@@ -19,6 +20,21 @@ namespace OfficeTurn
                     .Distinct());
             }
             return Environment.ProcessorCount + "|" + cpu;
+        }
+
+        /// <summary>
+        /// 用文件管理器打开文件夹；Mono 的 Process.Start 打不开文件夹，其他系统交给 xdg-open
+        /// </summary>
+        public static void OpenFolder(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + path + "\"");
+            }
+            else
+            {
+                Process.Start(path);
+            }
         }
     }
 }

@@ -403,11 +403,11 @@ namespace OfficeTurn
 
             if (string.IsNullOrEmpty(item.outpath))
             {
-                System.Diagnostics.Process.Start(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "//" + Path.GetFileNameWithoutExtension(item.fileName) + "//");
+                Common.OpenFolder(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "//" + Path.GetFileNameWithoutExtension(item.fileName) + "//");
             }
             else
             {
-                System.Diagnostics.Process.Start(item.outpath);
+                Common.OpenFolder(item.outpath);
             }
 
         }
