@@ -14,6 +14,9 @@ namespace OfficeTurn
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Under Mono a service call made on the UI thread waits for its answer on that thread's
+            // SynchronizationContext and so blocks itself: the UI thread keeps none.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Service1Client svr = new Service1Client();
             // The remote service's answer selects the main window: "0" opens Form1 and any other
             // value opens Main. A service call failure throws before any window opens.

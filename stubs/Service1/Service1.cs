@@ -12,15 +12,16 @@ namespace Service1Server
     using System.Threading;
     using OfficeTurn.ServiceReference1;
 
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+    // A new instance answers each call; what lasts between calls is static.
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
     public class Service1 : IService1
     {
         // users: "name:password;name:password"
-        private readonly Dictionary<string, string> users = ConfigurationManager.AppSettings["users"]
+        private static readonly Dictionary<string, string> users = ConfigurationManager.AppSettings["users"]
             .Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(u => u.Split(':')).ToDictionary(u => u[0], u => u[1]);
-        private readonly int freeTimes = int.Parse(ConfigurationManager.AppSettings["freeTimes"]);
+        private static readonly int freeTimes = int.Parse(ConfigurationManager.AppSettings["freeTimes"]);
         // conversions counted today, by user and day
-        private readonly Dictionary<string, int> turned = new Dictionary<string, int>();
+        private static readonly Dictionary<string, int> turned = new Dictionary<string, int>();
 
         private bool known(string username, string userpass)
         {
@@ -49,7 +50,10 @@ namespace Service1Server
                 return "2|用户未登录";
             }
             int count;
-            turned.TryGetValue(today(username), out count);
+            lock (turned)
+            {
+                turned.TryGetValue(today(username), out count);
+            }
             return count >= freeTimes ? "1|今天的转换次数已用完" : "0|可以转换";
         }
 
@@ -59,9 +63,12 @@ namespace Service1Server
             {
                 return "2|用户未登录";
             }
-            int count;
-            turned.TryGetValue(today(username), out count);
-            turned[today(username)] = count + 1;
+            lock (turned)
+            {
+                int count;
+                turned.TryGetValue(today(username), out count);
+                turned[today(username)] = count + 1;
+            }
             return "0|" + method;
         }
 
