@@ -26,7 +26,7 @@ namespace OfficeTurn.Tests
             return listFile.Controls.Find(file.id, true).FirstOrDefault(c => c.Tag.ToString() == tag);
         }
 
-        private static void Click(Control control)
+        internal static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
