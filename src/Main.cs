@@ -31,7 +31,7 @@ namespace OfficeTurn
         private string username = "";
         private string userpass = "";
         private Button turnNow;
-        public ListFile listFile;
+        private ListFile listFile;
 
         public Main()
         {

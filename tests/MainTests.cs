@@ -53,8 +53,9 @@ namespace OfficeTurn.Tests
             Find(main, "txtPass").Text = "123456";
             ListFileTests.Click(Find(main, "btnLogin"));
             Assert.Equal("test 已登录", Find(main, "labLogin").Text);
-            Assert.Equal("pdf2word", main.listFile.strMethod);
-            Assert.Equal("test", typeof(ListFile).GetField("username", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main.listFile));
+            ListFile listFile = (ListFile)Find(main, "ListFile");
+            Assert.Equal("pdf2word", listFile.strMethod);
+            Assert.Equal("test", typeof(ListFile).GetField("username", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(listFile));
         }
     }
 }
