@@ -419,7 +419,7 @@ namespace OfficeTurn
 
             //获取文件后缀
             string ext = Path.GetExtension(filePath).ToLower();
-            if (!this.extens.Contains(ext))
+            if (ext == "" || !this.extens.Contains(ext))
             {
                 MessageBox.Show("检测你上传文件格式为:" + ext + ",格式错误，请上传" + this.extens + "文件");
                 return;
@@ -469,6 +469,7 @@ namespace OfficeTurn
                 return;
             }
             var Ids = list.Where(p => p.state != "转换成功").ToList();
+            bool ok = true;
             Type type = Type.GetType(this.strClass);
             object objInstance = Activator.CreateInstance(type);
             var objMethod = type.GetMethod(this.strMethod);
@@ -507,6 +508,7 @@ namespace OfficeTurn
                 }
                 catch (Exception)
                 {
+                    ok = false;
                     MessageBox.Show("检测到文件被占用，请保证文件是关闭状态");
                 }
 
@@ -514,7 +516,11 @@ namespace OfficeTurn
                 {
 
                     Label labstate = (Label)Controls.Find(id.id, true).Where(p => p.Tag.ToString() == "labelstate").FirstOrDefault();
-                    if (labstate != null)
+                    if (labstate != null && !ok)
+                    {
+                        labstate.Text = "转换失败";
+                    }
+                    else if (labstate != null)
                     {
                         labstate.Text = "转换成功";
                         labstate.ForeColor = Color.FromArgb(0, 153, 51);
@@ -525,6 +531,7 @@ namespace OfficeTurn
             {
                 foreach (FileIn value in Ids)
                 {
+                    bool turned = true;
                     Label labstate = (Label)Controls.Find(value.id, true).Where(p => p.Tag.ToString() == "labelstate").FirstOrDefault();
                     if (value == null && labstate != null)
                     {
@@ -564,6 +571,8 @@ namespace OfficeTurn
                     }
                     catch (Exception ex)
                     {
+                        turned = false;
+                        ok = false;
                         if (ex.Message.Contains("占用"))
                         {
                             MessageBox.Show("检测到文件被占用，请保证文件是关闭状态");
@@ -574,7 +583,11 @@ namespace OfficeTurn
                         }
                     }
 
-                    if (labstate != null)
+                    if (labstate != null && !turned)
+                    {
+                        labstate.Text = "转换失败";
+                    }
+                    else if (labstate != null)
                     {
                         labstate.Text = "转换成功";
                         labstate.ForeColor = Color.FromArgb(0, 153, 51);
@@ -582,7 +595,7 @@ namespace OfficeTurn
 
                 }
             }
-            MessageBox.Show("转换成功");
+            MessageBox.Show(ok ? "转换成功" : "转换失败");
         }
 
 
@@ -655,7 +668,12 @@ namespace OfficeTurn
             }
             catch (Exception )
             {
+                if (labstate != null)
+                {
+                    labstate.Text = "转换失败";
+                }
                 MessageBox.Show("检测到文件被占用，请保证文件是关闭状态");
+                return;
             }
             if (labstate != null)
             {

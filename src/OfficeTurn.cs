@@ -119,11 +119,13 @@ namespace OfficeTurn
             // Pages in Aspose.Pdf are 1-based, so a 3-page file yields name_1.jpg to name_3.jpg.
             for (int pc = 1; pc <= pageCount; pc++)
             {
-                // OpenOrCreate does not truncate, so a shorter image written over an older, larger
-                // file keeps the old trailing bytes.
-                FileStream fileStream = new FileStream(Path.Combine(directoryPath + fileName,string.Format("{0}.jpg",fileName+"_"+pc)),FileMode.OpenOrCreate);
-                jpgio.Process(doc.Pages[pc], fileStream);
-                fileStream.Close();
+                // Create truncates an older, larger file of the same name; the stream is closed even
+                // when a page fails to render.
+                using (FileStream fileStream = new FileStream(Path.Combine(directoryPath + fileName,string.Format("{0}.jpg",fileName+"_"+pc)),FileMode.Create))
+                {
+                    jpgio.Process(doc.Pages[pc], fileStream);
+                    fileStream.Close();
+                }
 
             }
             int i = doc.Pages.Count;
@@ -188,9 +190,8 @@ namespace OfficeTurn
                 Directory.CreateDirectory(directoryPath + fileName + "//");
             }
             doc.Save(directoryPath + fileName + "//" + fileName + ".pdf", Aspose.Words.SaveFormat.Pdf);
-            // Count here comes from the Words document node, not from the rendered page count that
-            // PageCount gives.
-            return doc.Count;
+            // The rendered page count, as the other converters return.
+            return doc.PageCount;
         }
 
         public static void pdfcompress(String filePath, String directoryPath)//压缩PDF文件
@@ -200,8 +201,7 @@ namespace OfficeTurn
             string tempfilepath = directoryPath + name + ".xps";
  
             // Round-tripping through XPS rebuilds the PDF content, which is what makes the output
-            // smaller. Any failure is swallowed, so the caller gets no signal that no output was
-            // written.
+            // smaller. A failure goes on to the caller, which shows that no output was written.
             try
             {
                 Aspose.Pdf.Document doc = new Aspose.Pdf.Document(filePath);
@@ -221,7 +221,7 @@ namespace OfficeTurn
             }
             catch
             {
-                
+                throw;
             }
             finally
             {
@@ -273,7 +273,9 @@ namespace OfficeTurn
                 Aspose.Pdf.Document doc1 = new Aspose.Pdf.Document();
                 doc1.Pages.Add(doc.Pages[i]);
                 doc1.Save(directoryPath + fileName + "//" + fileName+string.Format("_page{0}.pdf" , i), Aspose.Pdf.SaveFormat.Pdf); 
+                doc1.Dispose();
             }
+            doc.Dispose();
         }
 
         public static void pdfencryption(String filePath,String directoryPath,String password)
@@ -308,12 +310,13 @@ namespace OfficeTurn
             }
             catch(Exception ex)
             {
-                // Only an invalid-password error is reported; all other exceptions are silently
-                // dropped. The check depends on the exception's message text.
+                // An invalid-password error is shown here; every failure goes on to the caller, which
+                // shows the conversion as failed. The check depends on the exception's message text.
                 if (ex.Message.Contains("Invalid password"))
                 {
                     MessageBox.Show("输入密码不正确");
                 }
+                throw;
             }
         }
         public static int wordToImg(String filePath, String directoryPath)

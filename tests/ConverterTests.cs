@@ -22,6 +22,14 @@ namespace OfficeTurn.Tests
             return type.GetMethod(method).Invoke(Activator.CreateInstance(type), new[] { filePath, outPath }.Concat(password).ToArray());
         }
 
+        // a PDF that no program can read, as a damaged download is
+        internal static string Bad(string folder)
+        {
+            string bad = Path.Combine(folder, "bad.pdf");
+            File.WriteAllText(bad, "%PDF-1.4\nbroken\n");
+            return bad;
+        }
+
         private string Out(string name, string folder = null) => outPath + (folder ?? Path.GetFileNameWithoutExtension(name)) + "//" + name;
 
         private static string Run(string program, string args)
@@ -111,9 +119,9 @@ namespace OfficeTurn.Tests
         }
 
         [Fact]
-        public void Word2pdfWritesThePdfAndCountsTheSections()
+        public void Word2pdfWritesThePdfAndCountsThePages()
         {
-            Assert.Equal(1, Turn("word2pdf", Data("two.docx")));
+            Assert.Equal(2, Turn("word2pdf", Data("two.docx")));
             Assert.Equal("2", Pages(Out("two.pdf")));
             Assert.Contains("banana", Text(Out("two.pdf")));
         }
@@ -132,6 +140,10 @@ namespace OfficeTurn.Tests
             Turn("pdfcompress", Data("two.pdf"));
             Assert.Equal("2", Pages(Out("two.pdf")));
             Assert.False(File.Exists(outPath + "two.xps"));
+
+            // a file it can't read is a failure that the caller sees
+            Assert.Throws<TargetInvocationException>(() => Turn("pdfcompress", Bad(outPath)));
+            Assert.False(File.Exists(Out("bad.pdf")));
         }
 
         [Fact]
@@ -167,6 +179,9 @@ namespace OfficeTurn.Tests
             File.Move(locked, copy);
             Turn("decrypt", copy, "secret");
             Assert.Equal("2", Pages(Out(Path.GetFileName(copy))));
+
+            // a failure other than a wrong password goes on to the caller too
+            Assert.Throws<TargetInvocationException>(() => Turn("decrypt", Bad(outPath), "secret"));
         }
     }
 }

@@ -46,7 +46,8 @@ namespace OfficeTurn.Tests
         public void ThePageCountFillsIn()
         {
             ListFile listFile = List("pdf2word", "two.pdf", "two.docx", "slides.pptx");
-            for (int i = 0; i < 600 && listFile.list.Any(f => f.pages == "加载中" || f.pages == "10"); i++)
+            // each redraw counts again into the new row, so the rows are waited for too
+            for (int i = 0; i < 600 && listFile.list.Any(f => f.pages == "加载中" || f.pages == "10" || Row(listFile, f.fileName, "labelPage").Text == "10"); i++)
             {
                 Thread.Sleep(100);
             }

@@ -4,38 +4,20 @@ namespace Aspose.Words
 {
     using System;
     using System.IO;
-    using System.IO.Compression;
-    using System.Text.RegularExpressions;
     using Aspose.Words.Saving;
 
     public enum SaveFormat { Pdf, Jpeg }
 
     public class Document
     {
-        private readonly string file;
         private readonly Lazy<string> pdf;
 
         public Document(string fileName)
         {
-            file = fileName;
             pdf = new Lazy<string>(() => Shell.Office(fileName, "pdf"));
         }
 
         public int PageCount => Shell.Pages(pdf.Value, null);
-
-        // The sections of the document: Word keeps a w:sectPr for each.
-        public int Count
-        {
-            get
-            {
-                string docx = Path.GetExtension(file).ToLower() == ".docx" ? file : Shell.Office(file, "docx");
-                using (ZipArchive zip = ZipFile.OpenRead(docx))
-                using (StreamReader reader = new StreamReader(zip.GetEntry("word/document.xml").Open()))
-                {
-                    return Regex.Matches(reader.ReadToEnd(), "<w:sectPr[ >]").Count;
-                }
-            }
-        }
 
         // Saved as a PDF.
         public void Save(string fileName, SaveFormat saveFormat) => File.Copy(pdf.Value, fileName, true);
