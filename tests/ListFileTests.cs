@@ -20,7 +20,7 @@ namespace OfficeTurn.Tests
             return listFile;
         }
 
-        private static Control Row(ListFile listFile, string name, string tag)
+        internal static Control Row(ListFile listFile, string name, string tag)
         {
             FileIn file = listFile.list.First(f => f.fileName == name);
             return listFile.Controls.Find(file.id, true).FirstOrDefault(c => c.Tag.ToString() == tag);

@@ -45,18 +45,22 @@ namespace OfficeTurn.Tests
 
         private static Control Find(Form form, string name) => form.Controls.Find(name, true)[0];
 
+        private static void Login(Main main, string password)
+        {
+            Find(main, "txtUser").Text = "test";
+            Find(main, "txtPass").Text = password;
+            ListFileTests.Click(Find(main, "btnLogin"));
+        }
+
         [Fact]
         public void LoginRefusesAWrongPasswordAndKeepsTheUserForTheConverters()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
             Main main = new Main();
-            Find(main, "txtUser").Text = "test";
-            Find(main, "txtPass").Text = "wrong";
-            ListFileTests.Click(Find(main, "btnLogin"));
+            Login(main, "wrong");
             Assert.Equal("用户名或密码错误", Find(main, "labLogin").Text);
 
-            Find(main, "txtPass").Text = "123456";
-            ListFileTests.Click(Find(main, "btnLogin"));
+            Login(main, "123456");
             Assert.Equal("test 已登录", Find(main, "labLogin").Text);
             ListFile listFile = (ListFile)Find(main, "ListFile");
             Assert.Equal("pdf2word", listFile.strMethod);
@@ -88,16 +92,14 @@ namespace OfficeTurn.Tests
             answer.Join();
         }
 
-        private static string State(ListFile listFile, FileIn file) => listFile.Controls.Find(file.id, true).First(c => c.Tag.ToString() == "labelstate").Text;
+        private static string State(ListFile listFile, string name) => ListFileTests.Row(listFile, name, "labelstate").Text;
 
         [Fact]
         public void AFailedConversionIsShownAsFailed()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
             Main main = new Main();
-            Find(main, "txtUser").Text = "test";
-            Find(main, "txtPass").Text = "123456";
-            ListFileTests.Click(Find(main, "btnLogin"));
+            Login(main, "123456");
             string bad = ConverterTests.Bad(Path.GetTempPath());
 
             // merging: every file of a merge that failed
@@ -106,29 +108,28 @@ namespace OfficeTurn.Tests
             listFile.addFile(ConverterTests.Data("one.pdf"));
             listFile.addFile(bad);
             Answering(listFile.outAllFile);
-            Assert.All(listFile.list, f => Assert.Equal("转换失败", State(listFile, f)));
+            Assert.All(listFile.list, f => Assert.Equal("转换失败", State(listFile, f.fileName)));
 
             // all files, one by one
             ListFileTests.Click(Find(main, "pdf2txt"));
             listFile = (ListFile)Find(main, "ListFile");
             listFile.addFile(bad);
             Answering(listFile.outAllFile);
-            Assert.Equal("转换失败", State(listFile, listFile.list[0]));
+            Assert.Equal("转换失败", State(listFile, "bad.pdf"));
 
             // one file, from its row
             ListFileTests.Click(Find(main, "pdfcompress"));
             listFile = (ListFile)Find(main, "ListFile");
             listFile.addFile(bad);
-            FileIn file = listFile.list[0];
             Answering(() =>
             {
-                ListFileTests.Click(listFile.Controls.Find(file.id, true).First(c => c.Tag.ToString() == "picStart"));
-                for (int i = 0; i < 600 && !State(listFile, file).StartsWith("转换"); i++)
+                ListFileTests.Click(ListFileTests.Row(listFile, "bad.pdf", "picStart"));
+                for (int i = 0; i < 600 && !State(listFile, "bad.pdf").StartsWith("转换"); i++)
                 {
                     Thread.Sleep(100);
                 }
             });
-            Assert.Equal("转换失败", State(listFile, file));
+            Assert.Equal("转换失败", State(listFile, "bad.pdf"));
         }
     }
 }
