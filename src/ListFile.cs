@@ -27,7 +27,6 @@ namespace OfficeTurn
         {
             this.InitializeComponent();
             Control.CheckForIllegalCrossThreadCalls = false;
-            Control.CheckForIllegalCrossThreadCalls = false;
             this.strMethod = strMethod;
             this.extens = extens;
             this.username = username;

@@ -13,7 +13,6 @@ using Aspose.Slides;
 using Aspose.Words.Saving;
 using System.Diagnostics;
 using Aspose.Words;
-using Message = System.Windows.Forms.Message;
 using System.Security.Cryptography;
 
 namespace OfficeTurn
