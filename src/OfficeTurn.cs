@@ -101,15 +101,12 @@ namespace OfficeTurn
         public static int pdf2pic(String filePath, String directoryPath)//pdf转图片
         {
             Aspose.Pdf.Document doc = new Aspose.Pdf.Document(filePath);
-            Aspose.Pdf.Devices.JpegDevice jpgio = new JpegDevice();
+            Aspose.Pdf.Devices.JpegDevice jpgio = new JpegDevice(100);
             String fileName = Path.GetFileNameWithoutExtension(filePath);
             if (!Directory.Exists(directoryPath))
             {
                 Directory.CreateDirectory(directoryPath);
             }
-            // This replaces the device made above with one using JPEG quality 100 (0–100 scale);
-            // the first instance is never used.
-            jpgio = new JpegDevice(100);
             int pageCount = doc.Pages.Count;
             if (!Directory.Exists(directoryPath + fileName + "//"))
             {
@@ -123,13 +120,11 @@ namespace OfficeTurn
                 using (FileStream fileStream = new FileStream(Path.Combine(directoryPath + fileName,string.Format("{0}.jpg",fileName+"_"+pc)),FileMode.Create))
                 {
                     jpgio.Process(doc.Pages[pc], fileStream);
-                    fileStream.Close();
                 }
 
             }
-            int i = doc.Pages.Count;
             doc.Dispose();
-            return i;
+            return pageCount;
         }
 
         public static void excel2pdf(String filePath, String directoryPath)//excel转pdf
@@ -217,10 +212,6 @@ namespace OfficeTurn
                 doc1.Save(directoryPath + name + "//"+ name + ".pdf");
                 doc1.Dispose();
                 
-            }
-            catch
-            {
-                throw;
             }
             finally
             {

@@ -212,8 +212,6 @@ namespace Aspose.Pdf.Devices
     {
         private readonly int quality;
 
-        public JpegDevice() : this(75) { }
-
         public JpegDevice(int quality)
         {
             this.quality = quality;
