@@ -171,11 +171,11 @@ namespace OfficeTurn
             this.clearFile();
             List<FileIn> listTmp = list.OrderBy(p => p.addDate).ToList();
             int diff = 40;//控件之间的差值
-            string flag = "pic2pdf|pdfmerge";
-            bool redo = false;
-            if (flag.Contains(this.strMethod))
+            string reorderMethods = "pic2pdf|pdfmerge";
+            bool reorder = false;
+            if (reorderMethods.Contains(this.strMethod))
             {
-                redo = true;
+                reorder = true;
             }
             for (int i = 0; i < listTmp.Count; i++)
             {
@@ -216,7 +216,7 @@ namespace OfficeTurn
                 labPage.Tag = "labelPage";
                 labPage.Name = listTmp[i].id;
                 this.panel2.Controls.Add(labPage);
-                if (redo)
+                if (reorder)
                 {
                     labPage.Text = "↑上移";
                     labPage.Cursor = Cursors.Hand;
@@ -315,23 +315,23 @@ namespace OfficeTurn
             Control con = (Control)sender;
             string Id = con.Name;
             List<FileIn> listTmp = list.OrderBy(p => p.addDate).ToList();
-            FileIn thisPF = listTmp.Where(p => p.id == Id).FirstOrDefault();
-            if (thisPF == listTmp.LastOrDefault())
+            FileIn thisFile = listTmp.Where(p => p.id == Id).FirstOrDefault();
+            if (thisFile == listTmp.LastOrDefault())
             {
                 MessageBox.Show("已经是最后一个位置");
                 return;
             }
             for (int i = 0; i < listTmp.Count(); i++)
             {
-                if (thisPF == listTmp[i])
+                if (thisFile == listTmp[i])
                 {
-                    FileIn nextPF = listTmp[i + 1];
-                    list.Remove(nextPF); list.Remove(thisPF);
+                    FileIn nextFile = listTmp[i + 1];
+                    list.Remove(nextFile); list.Remove(thisFile);
                     //交换addtime
-                    DateTime dateTmp = thisPF.addDate;
-                    thisPF.addDate = nextPF.addDate;
-                    nextPF.addDate = dateTmp;
-                    list.Add(thisPF); list.Add(nextPF);
+                    DateTime dateTmp = thisFile.addDate;
+                    thisFile.addDate = nextFile.addDate;
+                    nextFile.addDate = dateTmp;
+                    list.Add(thisFile); list.Add(nextFile);
                     genList();
                     break;
                 }
@@ -342,23 +342,23 @@ namespace OfficeTurn
             Control con = (Control)sender;
             string Id = con.Name;
             List<FileIn> listTmp = list.OrderBy(p => p.addDate).ToList();
-            FileIn thisPF = listTmp.Where(p => p.id == Id).FirstOrDefault();
-            if (thisPF == listTmp.FirstOrDefault())
+            FileIn thisFile = listTmp.Where(p => p.id == Id).FirstOrDefault();
+            if (thisFile == listTmp.FirstOrDefault())
             {
                 MessageBox.Show("已经是第一个位置");
                 return;
             }
             for (int i = 0; i < listTmp.Count(); i++)
             {
-                if (thisPF == listTmp[i])
+                if (thisFile == listTmp[i])
                 {
-                    FileIn prePF = listTmp[i - 1];
-                    list.Remove(prePF); list.Remove(thisPF);
+                    FileIn preFile = listTmp[i - 1];
+                    list.Remove(preFile); list.Remove(thisFile);
                     //交换addtime
-                    DateTime dateTmp = thisPF.addDate;
-                    thisPF.addDate = prePF.addDate;
-                    prePF.addDate = dateTmp;
-                    list.Add(thisPF); list.Add(prePF);
+                    DateTime dateTmp = thisFile.addDate;
+                    thisFile.addDate = preFile.addDate;
+                    preFile.addDate = dateTmp;
+                    list.Add(thisFile); list.Add(preFile);
                     genList();
                     break;
                 }
@@ -467,7 +467,7 @@ namespace OfficeTurn
                 MessageBox.Show("用户还未登录，请先登录");
                 return;
             }
-            var Ids = list.Where(p => p.state != "转换成功").ToList();
+            var files = list.Where(p => p.state != "转换成功").ToList();
             bool ok = true;
             Type type = Type.GetType(this.strClass);
             object objInstance = Activator.CreateInstance(type);
@@ -478,8 +478,8 @@ namespace OfficeTurn
 
             if (this.strMethod == "pic2pdf" || this.strMethod == "pdfmerge")
             {
-                Ids = list;
-                foreach (FileIn value in Ids)
+                files = list;
+                foreach (FileIn value in files)
                 {
                     Label labstate = (Label)Controls.Find(value.id, true).Where(p => p.Tag.ToString() == "labelstate").FirstOrDefault();
                     if (value == null && labstate != null)
@@ -496,11 +496,10 @@ namespace OfficeTurn
                 try
                 {
                     objMethod.Invoke(objInstance, paramsobj);
-                    string outPath2 = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                     list = list.OrderBy(p => p.addDate).ToList();
                     list.ForEach(i =>
                     {
-                        i.outpath = outPath2 + "//" + Path.GetFileNameWithoutExtension(list[0].fileName);
+                        i.outpath = outPath + Path.GetFileNameWithoutExtension(list[0].fileName);
                     });
                     //插入信息到数据库
                     client.insertpdf(this.username, this.userpass, this.strMethod, Common.GetCpuInfo());
@@ -511,10 +510,10 @@ namespace OfficeTurn
                     MessageBox.Show("检测到文件被占用，请保证文件是关闭状态");
                 }
 
-                foreach (FileIn id in list)
+                foreach (FileIn file in list)
                 {
 
-                    Label labstate = (Label)Controls.Find(id.id, true).Where(p => p.Tag.ToString() == "labelstate").FirstOrDefault();
+                    Label labstate = (Label)Controls.Find(file.id, true).Where(p => p.Tag.ToString() == "labelstate").FirstOrDefault();
                     if (labstate != null && !ok)
                     {
                         labstate.Text = "转换失败";
@@ -528,7 +527,7 @@ namespace OfficeTurn
             }
             else
             {
-                foreach (FileIn value in Ids)
+                foreach (FileIn value in files)
                 {
                     bool turned = true;
                     Label labstate = (Label)Controls.Find(value.id, true).Where(p => p.Tag.ToString() == "labelstate").FirstOrDefault();
